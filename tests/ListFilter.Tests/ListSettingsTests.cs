@@ -1,4 +1,5 @@
 using Microsoft.SharePoint;
+using Microsoft.SharePoint.WebPartPages;
 using System;
 using System.Linq;
 using VALTERO.Portal.ListFilter.Host;
@@ -9,7 +10,7 @@ namespace VALTERO.Portal.ListFilter.Tests
 {
     public class ListSettingsTests
     {
-        private readonly Microsoft.SharePoint.WebPartPages.XsltListViewWebPart webPart = Program.CreateSite();
+        private readonly XsltListViewWebPart webPart = Program.CreateSite();
         private readonly SPList list = SPContext.Current.Web.Lists[Program.ListId];
 
         [Fact]
