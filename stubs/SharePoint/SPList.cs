@@ -108,7 +108,7 @@ namespace Microsoft.SharePoint
             }
             var fieldRef = node.Element("FieldRef");
             var stored = Value(item, (string)fieldRef.Attribute("Name"), string.Equals((string)fieldRef.Attribute("LookupId"), "TRUE", StringComparison.OrdinalIgnoreCase));
-            var text = stored is bool flag ? (flag ? "1" : "0") : Convert.ToString(stored, CultureInfo.InvariantCulture) ?? string.Empty;
+            var text = Convert.ToString(Cell(stored, SPListGetDataTableOptions.None), CultureInfo.InvariantCulture) ?? string.Empty;
             var value = (string)node.Element("Value") ?? string.Empty;
             switch (node.Name.LocalName)
             {
