@@ -39,9 +39,11 @@ namespace VALTERO.Portal.ListFilter
 
             SPSecurity.RunWithElevatedPrivileges(() =>
             {
+                using (var site = new SPSite(ctx.Site.ID))
+                using (var web = site.OpenWeb(ctx.Web.ID))
                 using (var workbook = new XLWorkbook())
                 {
-                    var list = ctx.Web.Lists.GetList(query.ListId.Value, false);
+                    var list = web.Lists.GetList(query.ListId.Value, false);
                     var listView = list.Views[query.ViewId.Value];
 
                     var fields = listView.ViewFields.ToStringCollection().Cast<string>().ToList();
@@ -76,7 +78,7 @@ namespace VALTERO.Portal.ListFilter
                     {
                         try
                         {
-                            var folder = ctx.Web.GetFolder(query.RootFolder);
+                            var folder = web.GetFolder(query.RootFolder);
                             query2.Folder = folder;
                         }
                         catch (Exception)

@@ -35,6 +35,9 @@ namespace VALTERO.Portal.ListFilter.Tests
             Assert.Equal("<Query><Where><And><Neq><FieldRef Name=\"Status\" /><Value Type=\"Text\">Cancelled</Value></Neq>"
                 + "<BeginsWith><FieldRef Name=\"Title\" /><Value Type=\"Text\">roof</Value></BeginsWith></And></Where></Query>",
                 query.GetCAMLPredicates(string.Empty, SPContext.Current.Web));
+
+            query.JoinWithAnd = false;
+            Assert.StartsWith("<Query><Where><And><Neq>", query.GetCAMLPredicates(string.Empty, SPContext.Current.Web));
         }
 
         [Theory]
@@ -91,6 +94,7 @@ namespace VALTERO.Portal.ListFilter.Tests
             Assert.Equal("<Query><Where><And><And><IsNull><FieldRef Name='Status' /></IsNull><Eq><FieldRef Name='Budget' /><Value Type='Text'>1</Value></Eq></And>"
                 + "<Eq><FieldRef Name='FileDirRef' /><Value Type='Text'>Lists/Projects</Value></Eq></And></Where></Query>",
                 Caml("{q:\"<Where><IsNull><FieldRef Name='Status'/></IsNull></Where>\",j:true,c:[{Type:'Slider',Field:'Budget',Value:'1'}]}", "Lists/Projects"));
+            Assert.StartsWith("<Query><Where><And><IsNull>", Caml("{q:\"<Where><IsNull><FieldRef Name='Status'/></IsNull></Where>\",j:false,c:[{Type:'Slider',Field:'Budget',Value:'1'}]}"));
         }
     }
 }

@@ -475,8 +475,8 @@ namespace VALTERO.Portal.ListFilter.Model
                     {
                         // merge with old one
                         var tmpPreds = new List<string> { where.InnerXml };
-                        tmpPreds.AddRange(res);
-                        string preCond = CAMLGenerator.JoinFilters(tmpPreds, JoinWithAnd == true ? "And" : "Or");
+                        tmpPreds.Add(CAMLGenerator.JoinFilters(res, JoinWithAnd == true ? "And" : "Or"));
+                        string preCond = CAMLGenerator.JoinFilters(tmpPreds, "And");
                         if (!string.IsNullOrEmpty(rootFolder))
                             preCond = CAMLGenerator.JoinFilters(new[] { preCond, defaultChildFolderPredicate }, "And");
                         where.InnerXml = preCond;
@@ -509,8 +509,8 @@ namespace VALTERO.Portal.ListFilter.Model
                 {
                     // merge with old one
                     var tmpPreds = new List<string> { where.InnerXml };
-                    tmpPreds.AddRange(res);
-                    string preCond = CAMLGenerator.JoinFilters(tmpPreds, JoinWithAnd == true ? "And" : "Or");
+                    tmpPreds.Add(CAMLGenerator.JoinFilters(res, JoinWithAnd == true ? "And" : "Or"));
+                    string preCond = CAMLGenerator.JoinFilters(tmpPreds, "And");
                     if (!string.IsNullOrEmpty(rootFolder))
                         preCond = CAMLGenerator.JoinFilters(new[] { preCond, defaultChildFolderPredicate }, "And");
                     where.InnerXml = preCond;
