@@ -66,11 +66,11 @@ namespace VALTERO.Portal.ListFilter
                     workbook.Properties.Title = listView.Title;
 
                     var sheet = workbook.Worksheets.Add(list.Title);
-                    var query1 = XElement.Parse(filterCaml).Element("Where");
-                    var query2 = new SPQuery()
+                    var where = XElement.Parse(filterCaml).Element("Where");
+                    var spQuery = new SPQuery()
                     {
-                        Query = query1 != null ? query1.ToString() : string.Empty,
-                        ViewFields = string.Join(string.Empty, fields.Cast<string>().Select(x => "<FieldRef Name='" + x + "'/>").ToArray()),
+                        Query = where != null ? where.ToString() : string.Empty,
+                        ViewFields = string.Join(string.Empty, fields.Select(x => "<FieldRef Name='" + x + "'/>").ToArray()),
                         RowLimit = 5000
                     };
 
@@ -78,8 +78,7 @@ namespace VALTERO.Portal.ListFilter
                     {
                         try
                         {
-                            var folder = web.GetFolder(query.RootFolder);
-                            query2.Folder = folder;
+                            spQuery.Folder = web.GetFolder(query.RootFolder);
                         }
                         catch (Exception)
                         {
@@ -87,13 +86,13 @@ namespace VALTERO.Portal.ListFilter
                     }
 
                     var options = SPListGetDataTableOptions.UseBooleanDataType | SPListGetDataTableOptions.RetrieveLookupIdsOnly;
-                    var position = null as SPListItemCollectionPosition;
-                    var data = list.GetDataTable(query2, options, out position);
+                    SPListItemCollectionPosition position;
+                    var data = list.GetDataTable(spQuery, options, out position);
 
                     while (position != null)
                     {
-                        query2.ListItemCollectionPosition = position;
-                        list.AppendDataTable(query2, options, data, out position);
+                        spQuery.ListItemCollectionPosition = position;
+                        list.AppendDataTable(spQuery, options, data, out position);
                     }
 
                     if (data != null)
