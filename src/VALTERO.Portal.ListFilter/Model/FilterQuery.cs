@@ -76,7 +76,7 @@ namespace VALTERO.Portal.ListFilter.Model
 
             string defaultChildFolderPredicate = $"<Eq><FieldRef Name=\"FileDirRef\"/><Value Type=\"Text\">{SecurityElement.Escape(rootFolder)}</Value></Eq>";
 
-            List<string> tw = new List<string>();
+            List<string> groups = new List<string>();
             List<CAMLPredicateData> preds = new List<CAMLPredicateData>();            
 
             foreach (var condition in Conditions)
@@ -97,7 +97,7 @@ namespace VALTERO.Portal.ListFilter.Model
                                 NodeValue = x
                             }).Select(x => x.ToString()).ToList();
                             var p = CAMLGenerator.JoinFilters(dd, "Or");
-                            tw.Add(p);
+                            groups.Add(p);
                         }
                         else
                         {
@@ -211,7 +211,7 @@ namespace VALTERO.Portal.ListFilter.Model
 
                         string orPredsDBM = CAMLGenerator.JoinFilters(misPreds, "Or");
 
-                        tw.Add(orPredsDBM);
+                        groups.Add(orPredsDBM);
                         break;
                     case FilterType.AutoComplete:
                         if (string.IsNullOrEmpty(condition.Value))
@@ -227,7 +227,7 @@ namespace VALTERO.Portal.ListFilter.Model
                                 NodeValue = x
                             }).Select(x => x.ToString()).ToList();
                             var p = CAMLGenerator.JoinFilters(ddAC, "Or");
-                            tw.Add(p);
+                            groups.Add(p);
                         }
                         else
                         {
@@ -322,7 +322,7 @@ namespace VALTERO.Portal.ListFilter.Model
 
                             string orPreds = CAMLGenerator.JoinFilters(userPreds, "Or");
 
-                            tw.Add(orPreds);
+                            groups.Add(orPreds);
                         }
                         break;
                     case FilterType.Boolean:
@@ -380,7 +380,7 @@ namespace VALTERO.Portal.ListFilter.Model
 
                             string orPredsTTerms = CAMLGenerator.JoinFilters(termsPreds, "Or");
 
-                            tw.Add(orPredsTTerms);
+                            groups.Add(orPredsTTerms);
                         }
                         break;
                     case FilterType.Slider:
@@ -423,7 +423,7 @@ namespace VALTERO.Portal.ListFilter.Model
                                 predMin.ToString(),
                                 predMax.ToString()
                             }, "And");
-                            tw.Add(predSr);
+                            groups.Add(predSr);
                         }
                         else if (condition.Min.HasValue)
                         {
@@ -431,7 +431,7 @@ namespace VALTERO.Portal.ListFilter.Model
                             {
                                 predMin.ToString()
                             }, "And");
-                            tw.Add(predSr);
+                            groups.Add(predSr);
                         }
                         else
                         {
@@ -439,7 +439,7 @@ namespace VALTERO.Portal.ListFilter.Model
                             {
                                 predMax.ToString()
                             }, "And");
-                            tw.Add(predSr);
+                            groups.Add(predSr);
                         }
                         break;
                     default:
@@ -448,7 +448,7 @@ namespace VALTERO.Portal.ListFilter.Model
 
             }
 
-            res = CAMLGenerator.BuilderFieldQuery(preds, tw).ToList();
+            res = CAMLGenerator.BuilderFieldQuery(preds, groups).ToList();
 
             var list = SPContext.Current.Web.Lists.GetList(ListId.Value, true);
             var q = new XmlDocument();
